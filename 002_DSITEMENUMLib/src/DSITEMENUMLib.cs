@@ -1,3 +1,8 @@
+using __MIDL___MIDL_itf_ItemEnum_0001_0064_0002 = DSGATEWAYLib.DSX_CMDID;
+using __MIDL___MIDL_itf_ItemEnum_0001_0064_0003 = DSGATEWAYLib.DSX_STGMEDIUM;
+using __MIDL___MIDL_itf_ItemEnum_0001_0064_0004 = DSGATEWAYLib.DSX_DATACOMPR;
+using IItemProperties = DSGATEWAYLib.IItemProperties;
+
 namespace DSITEMENUMLib {
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]

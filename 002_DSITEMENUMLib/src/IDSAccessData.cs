@@ -128,7 +128,7 @@ namespace DSITEMENUMLib
         }
 
         [System.Runtime.InteropServices.DispIdAttribute(11)]
-        DSITEMENUMLib.IGatewaySettings GatewaySettings
+        DSGATEWAYLib.IGatewaySettings GatewaySettings
         {
             [System.Runtime.InteropServices.DispIdAttribute(11)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]

@@ -22,8 +22,8 @@ namespace DSITEMENUMLib
         [DispId(0x60020004)]
         string XMLValue { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020004)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020004)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
-        [IndexerName("FormattedValue")]
-        [DispId(0x60020006)]
-        string this[[In, Optional, MarshalAs(UnmanagedType.Struct)] ref object Format] { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020006)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x60020006)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_FormattedValue([In, Optional, MarshalAs(UnmanagedType.Struct)] ref object Format);
     }
 }

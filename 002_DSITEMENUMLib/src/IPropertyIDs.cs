@@ -16,9 +16,9 @@ namespace DSITEMENUMLib
         [DispId(4)]
         int count { [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [IndexerName("PropertyID")]
-        [DispId(5)]
-        IPropertyID this[[In, Optional, MarshalAs(UnmanagedType.Struct)] ref object index] { [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(5)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IPropertyID get_PropertyID([In, Optional, MarshalAs(UnmanagedType.Struct)] ref object index);
 
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

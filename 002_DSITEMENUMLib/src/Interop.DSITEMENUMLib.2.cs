@@ -1,5 +1,6 @@
 namespace DSITEMENUMLib {
     using System.Runtime.InteropServices;
+    using __MIDL___MIDL_itf_ItemEnum_0002_0165_0004 = DSGATEWAYLib.DSX_ERRDISP;
     
     
     /// <summary>
@@ -17,6 +18,22 @@ namespace DSITEMENUMLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1610743812)]
         int reset();
+        
+        int Length {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        int NextPos {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        IItemObj nextItem {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
@@ -476,5 +493,48 @@ namespace DSITEMENUMLib {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+    }
+    
+    /// <summary>
+    /// ItemObj and ItemEnum are created with new, so they name their classes; the other interfaces
+    /// below are only named by the declarations above and have no members of their own.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("A0473613-A25D-11D1-BDB2-000086139E6F")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ItemObjClass))]
+    public interface ItemObj : IItemObj {
+    }
+    
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("A0473612-A25D-11D1-BDB2-000086139E6F")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ItemEnumClass))]
+    public interface ItemEnum : IEnumObj {
+    }
+    
+    public interface IItemSchema {
+    }
+    
+    public interface ItemSchema : IItemSchema {
+    }
+    
+    public interface EnumSchema : IEnumSchema {
+    }
+    
+    public interface IPreset {
+    }
+    
+    public interface EnumPresets : IEnumPresets {
+    }
+    
+    public interface IItemDescriptorArray {
+    }
+    
+    public interface IItemProp {
+    }
+    
+    public interface IXMLDOMDocument {
+    }
+    
+    public interface DItemObjEvents_Event {
     }
 }

@@ -5,6 +5,7 @@ namespace DSITEMENUMLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
+    using IGatewayHandler = DSGATEWAYLib.GatewayHandler;
     
     
     [Guid("A0473614-A25D-11D1-BDB2-000086139E6F")]
@@ -243,7 +244,28 @@ namespace DSITEMENUMLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(1610744011)]
-        public virtual extern object get_QueryResult([Optional()] [In()] [MarshalAs(UnmanagedType.Struct)] ref object Options);
+        public virtual extern object get_QueryResult([Optional()] [In()] [MarshalAs(UnmanagedType.Struct)] ref object Options);        
+        public virtual extern string Title { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        public virtual extern string Handle { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        public virtual extern int HandleNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern string BaseType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        public virtual extern int TypeNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern string ParentType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        public virtual extern IItemObj ParentItemObject { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        
+        public virtual extern object Server { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        
+        public virtual extern int AccessControlGrants { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern int OwnerNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern int Length { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     [Guid("B8DD3FC0-67FB-11D4-BF2F-00104B93DDDF")]

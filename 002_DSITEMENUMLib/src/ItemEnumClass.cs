@@ -3,6 +3,7 @@ namespace DSITEMENUMLib
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using IGatewayHandler = DSGATEWAYLib.GatewayHandler;
     
     
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("A0473611-A25D-11D1-BDB2-000086139E6F")]
@@ -162,5 +163,18 @@ namespace DSITEMENUMLib
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_QueryResult([In, Optional, MarshalAs(UnmanagedType.Struct)] ref object Options);
+        public virtual extern string Title { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string Handle { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern int HandleNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string BaseType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern int TypeNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string ParentType { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern IItemObj ParentItemObject { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern object Server { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        public virtual extern int AccessControlGrants { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int OwnerNum { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int Length { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int NextPos { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern IItemObj nextItem { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -67,68 +67,6 @@ namespace DSServerMap
         new void Clone([MarshalAs(UnmanagedType.Interface)] ref Store ClonedStore);
     }
     
-    [Guid("EBCBF113-4D75-11D3-BF99-000086139E6F")]
-    [DefaultMember("Attribute")]
-    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IStore
-    {
-        
-        [DispId(10)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Reset();
-        
-        [TypeLibFunc(64)]
-        [DispId(11)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        Server Next([Out] out int pRes);
-        
-        [DispId(12)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        Server Find([In] [MarshalAs(UnmanagedType.Struct)] ref object vCriteria, [In] int Flags);
-        
-        [DispId(13)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Load();
-        
-        [DispId(14)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Save();
-        
-        [DispId(15)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Add([In] [MarshalAs(UnmanagedType.Interface)] Server pServer);
-        
-        [DispId(16)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Remove([In] [MarshalAs(UnmanagedType.Interface)] Server pServer);
-        
-        [DispId(18)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Protect();
-        
-        [DispId(19)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Unprotect();
-        
-        [DispId(20)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int CanAdd([In] [MarshalAs(UnmanagedType.Interface)] Server pServer, [In] int lFlags);
-        
-        [DispId(21)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int DoSelectDialog([In] int lWnd, [In] [MarshalAs(UnmanagedType.BStr)] string strTitle, [In] [MarshalAs(UnmanagedType.BStr)] string strDescript, [In] [MarshalAs(UnmanagedType.BStr)] string strHelpFile, [In] int lHelpIndex, [In] int lFlags);
-        
-        [DispId(26)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        int Close();
-        
-        [DispId(27)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void Clone([MarshalAs(UnmanagedType.Interface)] ref Store ClonedStore);
-    }
-    
     [ComImport]
     [Guid("EBCBF110-4D75-11D3-BF99-000086139E6F")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -190,6 +128,14 @@ namespace DSServerMap
         [DispId(27)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Clone([MarshalAs(UnmanagedType.Interface)] ref Store ClonedStore);
+        
+        public virtual extern int NextPos { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern Server NextItem { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern int Length { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        
+        public virtual extern int Options { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     public enum __MIDL___MIDL_itf_DSSvrMap_0000_0000_0001
@@ -281,20 +227,6 @@ namespace DSServerMap
         
         [DispId(3)]
         new int Run();
-    }
-    
-    [ComImport]
-    [Guid("EBCBF10E-4D75-11D3-BF99-000086139E6F")]
-    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    [DefaultMember("Run")]
-    public interface IWizard
-    {
-        
-        [DispId(2)]
-        void Init([In] [MarshalAs(UnmanagedType.Interface)] Server pServer);
-        
-        [DispId(3)]
-        int Run();
     }
     
     [ComImport]

@@ -214,4 +214,33 @@ namespace DSGATEWAYLib
 		STGMEDIUM_FILE,
 		STGMEDIUM_STREAM
 	}
+
+	// The coclass interfaces that the declarations above name. Nothing calls through them.
+	public interface ClientRequest : IClientRequest
+	{
+	}
+	public interface ContentData : IContentData
+	{
+	}
+	public interface GatewaySettings : IGatewaySettings
+	{
+	}
+	public interface ItemProperties : IItemProperties
+	{
+	}
+	public interface SearchTerms : ISearchTerms
+	{
+	}
+	public interface GatewayHandler
+	{
+	}
+	public interface ItemProperty
+	{
+	}
+	public interface PropertyID
+	{
+	}
+	public interface SearchTerm
+	{
+	}
 }

@@ -60,6 +60,57 @@ namespace DSGATEWAYLib
     }
 
     /// <summary>
+    /// The event interface whose connection point the EventProvider asks for, and that its sink
+    /// helper implements. Unlike _IGatewayHandlerEvents2, Connect passes an int.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.Guid("7EEAC160-282E-11D4-BA6E-00104BC6425F")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface _IGatewayHandlerEvents
+    {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void Connect([global::System.Runtime.InteropServices.In()] int Data);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void ConnectComplete([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] ref bool Cancel);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void Send([global::System.Runtime.InteropServices.In()] int dataSize, [global::System.Runtime.InteropServices.In()] int BytesSent, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] ref bool Cancel);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void Receive([global::System.Runtime.InteropServices.In()] int dataSize, [global::System.Runtime.InteropServices.In()] int BytesReceived, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Out()] ref bool Cancel);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(5)]
+        void Close([global::System.Runtime.InteropServices.In()] int Status, [global::System.Runtime.InteropServices.In()] int error);
+    }
+
+    /// <summary>
+    /// The add and remove pairs that _IGatewayHandlerEvents_EventProvider implements.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(global::DSGATEWAYLib._IGatewayHandlerEvents), typeof(global::DSGATEWAYLib._IGatewayHandlerEvents_EventProvider))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [global::System.Runtime.InteropServices.ComVisible(false)]
+    public interface _IGatewayHandlerEvents_Event
+    {
+        void add_Connect(_IGatewayHandlerEvents_ConnectEventHandler handler);
+        void remove_Connect(_IGatewayHandlerEvents_ConnectEventHandler handler);
+        void add_ConnectComplete(_IGatewayHandlerEvents_ConnectCompleteEventHandler handler);
+        void remove_ConnectComplete(_IGatewayHandlerEvents_ConnectCompleteEventHandler handler);
+        void add_Send(_IGatewayHandlerEvents_SendEventHandler handler);
+        void remove_Send(_IGatewayHandlerEvents_SendEventHandler handler);
+        void add_Receive(_IGatewayHandlerEvents_ReceiveEventHandler handler);
+        void remove_Receive(_IGatewayHandlerEvents_ReceiveEventHandler handler);
+        void add_Close(_IGatewayHandlerEvents_CloseEventHandler handler);
+        void remove_Close(_IGatewayHandlerEvents_CloseEventHandler handler);
+    }
+
+    /// <summary>
     /// ComVisible(false) keeps the delegates out of any type library exported from this assembly.
     /// Each delegate mirrors a callback's parameters, including the ref Cancel round trip. The
     /// Connect delegate takes an int named Data, while the interface's Connect takes a handler
