@@ -896,11 +896,11 @@ namespace OT4XDSUtilities
       string libPath = firstModule.FullyQualifiedName;
       
       // Find the parent of the folder that contains the library and start there
-      int pos = libPath.LastIndexOf('\\');
+      int pos = libPath.LastIndexOf(Path.DirectorySeparatorChar);
       logViewerPath = libPath.Remove(pos + 1, libPath.Length - pos - 1);
       if (!File.Exists(logViewerPath + @"LinkLogViewer.exe"))
       {
-        pos = libPath.LastIndexOf('\\', pos - 1);
+        pos = libPath.LastIndexOf(Path.DirectorySeparatorChar, pos - 1);
         logViewerPath = libPath.Remove(pos + 1, libPath.Length - pos - 1);
       }
       
@@ -951,7 +951,7 @@ namespace OT4XDSUtilities
         StringCollection matches = new StringCollection();
         foreach (string s in logDirs)
         {
-          string lastPart = s.Substring(s.LastIndexOf(@"\") + 1);
+          string lastPart = s.Substring(s.LastIndexOf(Path.DirectorySeparatorChar) + 1);
           string sig;
           try
           {
@@ -1001,7 +1001,7 @@ namespace OT4XDSUtilities
       }
       if ((which >= 0) && (which < logDirs.Length))
       {
-        return logDirs[which].Substring(logDirs[which].LastIndexOf(@"\") + 1);
+        return logDirs[which].Substring(logDirs[which].LastIndexOf(Path.DirectorySeparatorChar) + 1);
       }
       SetLastErrorString("Index out of range.");
       return null;
@@ -1117,7 +1117,7 @@ namespace OT4XDSUtilities
       {
         string tmp;
         tmp = logFiles[which];
-        tmp = tmp.Substring(tmp.LastIndexOf(@"\") + 1);
+        tmp = tmp.Substring(tmp.LastIndexOf(Path.DirectorySeparatorChar) + 1);
         tmp = tmp.Remove(tmp.LastIndexOf("."));
         return (tmp);
       }
