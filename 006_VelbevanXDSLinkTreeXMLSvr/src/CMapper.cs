@@ -279,6 +279,9 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			string itemType = string.Empty;
 			string key = GetKey(itemName);
 
+			if (string.IsNullOrEmpty(key))
+				key = itemName;
+
 			if (rootTypes.ContainsKey(key))
 			{
 				foreach (DictionaryEntry entry in rootTypes)

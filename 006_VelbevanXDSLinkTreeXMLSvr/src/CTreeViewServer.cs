@@ -34,6 +34,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		public CTreeViewServer()
 		{
 			m_strDS_Server = "";
+			m_strDS_ServerURL = "";
 			m_strFolderName = "";
 			m_strXML = "";
 			m_strDS_Account = "";

@@ -389,8 +389,12 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
             Folder = sbFullPath.ToString();
             FolderHandle = selectedNode.Name;
-            // Looked up by the display text, not the key in FolderHandle.
-            FolderType = svrAccess.GetItemBaseType(selectedNode.Text);
+            // Looked up by the key: selecting the node loaded its children as the current level, so
+            // its display text is no longer found there.
+            FolderType = svrAccess.GetItemBaseType(selectedNode.Name);
+            // Closes now that validation passed: Mono tries the close the button starts before
+            // this handler runs, so FormClosing has cancelled it already.
+            DialogResult = DialogResult.OK;
         }
         
 		void FormTreeView_FormClosing(object sender, FormClosingEventArgs e)
@@ -403,8 +407,9 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		void btnCancel_Click(object sender, EventArgs e)
 		{
 			// Allows the close started by Cancel's DialogResult, leaving Folder and FolderHandle
-			// unchanged.
+			// unchanged; set again for Mono, which tries that close before this handler runs.
 			ValidationOK = true;
+			DialogResult = DialogResult.Cancel;
 		}
     }
 }
