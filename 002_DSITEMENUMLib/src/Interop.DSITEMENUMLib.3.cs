@@ -244,7 +244,8 @@ namespace DSITEMENUMLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(1610744011)]
-        public virtual extern object get_QueryResult([Optional()] [In()] [MarshalAs(UnmanagedType.Struct)] ref object Options);        
+        public virtual extern object get_QueryResult([Optional()] [In()] [MarshalAs(UnmanagedType.Struct)] ref object Options);
+        
         public virtual extern string Title { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         
         public virtual extern string Handle { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
