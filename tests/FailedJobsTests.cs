@@ -19,6 +19,7 @@ namespace Tests
             var logger = new VizLogger();
             string logID = logger.NewLog("App1", "Scan app", jobFile);
             logger.CloseLog(logID, status, 2, "done");
+            // Logs are named to the millisecond; the next one must not take this one's name.
             Thread.Sleep(5);
         }
 

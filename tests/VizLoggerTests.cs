@@ -17,6 +17,7 @@ namespace Tests
             string logID = logger.NewLog(appID, "Scan app", jobFile);
             logger.WriteLog(logID, "sent page");
             logger.CloseLog(logID, status, 1, status ? "done" : "failed");
+            // Logs are named to the millisecond; the next one must not take this one's name.
             Thread.Sleep(5);
             return logID.Substring(appID.Length + 1);
         }

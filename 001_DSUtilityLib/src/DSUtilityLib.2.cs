@@ -268,8 +268,8 @@ namespace DSUtilityLib
 		public virtual extern int RunDialog([In] LOGONTARGET LOGONTARGET);
 	}
 
-	// The interfaces of the coclasses above. Nothing in these libraries calls through them, so
-	// they declare no members of their own.
+	// The interfaces of this library's coclasses. Nothing in these libraries calls through them,
+	// so they declare no members of their own.
 	public interface IAnimatedStatusObj
 	{
 	}

@@ -26,11 +26,6 @@ namespace DSITEMENUMLib
                 && (windowsAuth || (string)e.Attribute("password") == password));
             return user == null ? 0 : (int)user.Attribute("handle");
         }
-
-        internal static string Handle(XElement e)
-        {
-            return e == null ? null : e.Name.LocalName + "-" + (int)e.Attribute("handle");
-        }
     }
 
     /// <summary>The sites of one data file, loaded once, and the sessions logged on to them.</summary>
@@ -61,7 +56,7 @@ namespace DSITEMENUMLib
                         site.Items["Collection-0"] = s;
                         foreach (XElement e in s.Descendants().Where(d => d.Attribute("handle") != null))
                         {
-                            site.Items[Site.Handle(e)] = e;
+                            site.Items[e.Name.LocalName + "-" + (int)e.Attribute("handle")] = e;
                         }
                         current.sites.Add(site);
                     }

@@ -44,7 +44,7 @@ namespace DSServerMap
         private const int DSAXES_E_LOGIN_REFUSED = -103;
         private const short DSADDRESSTYPE = 7;
 
-        private string name = "", address = "", userName = "", password = "", authToken = "";
+        private string name = "", address = "", userName = "", password = "";
         private short folderType;
         internal int folderHandle, hostServer, instanceId;
         private int options, useWindowsAuth;
@@ -67,7 +67,8 @@ namespace DSServerMap
         int IServer.IsSelected { get { return selected ? 1 : 0; } }
         int IServer.IsLoggedOn { get { return UserHandle != 0 ? 1 : 0; } }
         int IServer.Options { get { return options; } set { options = value; } }
-        string IServer.AuthToken { set { authToken = value; } }
+        // The sites here issue no tokens: log-on goes by user name and password alone.
+        string IServer.AuthToken { set { } }
         int IServer.UseWindowsAuth { set { useWindowsAuth = value; } }
         int IServer.UserHandle { get { return UserHandle; } }
 
