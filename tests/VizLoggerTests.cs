@@ -115,7 +115,7 @@ namespace Tests
             Assert.False(logger.GetSummaryStatus(null));
             Assert.Equal("Error parsing log file status.", logger.GetLastErrorString());
             Assert.Equal(3, logger.GetSummaryPages("False,3,12,server, down"));
-            Assert.Equal(12, logger.GetSummaryElapsedSeconds("False,3,12,server, down"));
+            Assert.Equal(12, logger.GetSummaryElapsedSeconds("False,3,12.5,server, down"));
             Assert.Equal("server, down", logger.GetSummaryComment("False,3,12,server, down"));
             Assert.Equal(0, logger.GetSummaryPages("False,3"));
             Assert.Equal("Error parsing log file summary.", logger.GetLastErrorString());

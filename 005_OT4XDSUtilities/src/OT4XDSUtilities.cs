@@ -1484,7 +1484,7 @@ namespace OT4XDSUtilities
       );
       if (aliases.Length == 4)
       {
-        return (int.Parse(aliases[2]));
+        return ((int)double.Parse(aliases[2]));
       }
       SetLastErrorString("Error parsing log file summary.");
       return 0;
