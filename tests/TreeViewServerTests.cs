@@ -165,22 +165,28 @@ namespace Tests
         [Fact]
         public void ShowTreeOnAMappedCollectionListsOnlyThatCollection()
         {
-            ITreeViewServer server = LoggedOn();
+            ITreeViewServer server = new CTreeViewServer();
             server.DS_ServerName = "Archive";
             string[] rootItems = null;
             using (new FormDriver(
                 d => d.Dialog != null,
                 d =>
                 {
-                    rootItems = FormDriver.Texts(FormDriver.Tree(d.Dialog).Nodes[0].Nodes);
-                    FormDriver.Click(d.Dialog, "btnCancel");
+                    TreeView tree = FormDriver.Tree(d.Dialog);
+                    rootItems = FormDriver.Texts(tree.Nodes[0].Nodes);
+                    TreeNode archive = Node(tree.Nodes[0].Nodes, "Archive");
+                    archive.Expand();
+                    tree.SelectedNode = Node(archive.Nodes, "Projects");
+                    FormDriver.Click(d.Dialog, "btnOK");
                     return true;
                 }))
             {
-                Assert.False(server.ShowTree());
+                Assert.True(server.ShowTree());
             }
 
             Assert.Equal(new[] { "Archive" }, rootItems);
+            Assert.Equal("Archive/Projects", server.SelectedFolder);
+            Assert.Equal("Collection", server.FolderType);
         }
 
         [Fact]

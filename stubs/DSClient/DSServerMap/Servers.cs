@@ -160,6 +160,11 @@ namespace DSServerMap
                 else if (folder == null)
                 {
                     ServerClass host = StoreClass.Map().Single(s => s.instanceId == hostServer);
+                    // Stands in for the client's login window, which shows nothing here: reaching a host
+                    // server without a session logs its user on, as once that user types a valid password.
+                    int user = host.Site == null ? 0 : host.Site.Authenticate(host.userName, null, true);
+                    if (host.UserHandle == 0 && user != 0)
+                        Sites.Current.Open(host.Site, host.userName, user);
                     folder = (IItemObj)((IServer)host).CreateObject((folderType == 20 ? "Workspace-" : "Collection-") + folderHandle);
                 }
                 return folder;
