@@ -35,6 +35,7 @@ namespace Tests
                 Assert.False(settings.GetNotify());
                 Assert.False(settings.GetSecure());
                 Assert.Equal("", settings.GetEPass());
+                Assert.Equal("", settings.GetPassword());
 
                 settings.SetNotify(true);
                 settings.SetStrict(true);

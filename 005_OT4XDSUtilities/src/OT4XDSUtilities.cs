@@ -351,7 +351,10 @@ namespace OT4XDSUtilities
     public string GetPassword()
     {
       string passwd = (string)rKey.GetValue(EvernoteRegistry.kPassword);
-      return (cp.Decrypt(passwd));
+      if (passwd != null)
+        return (cp.Decrypt(passwd));
+      else
+        return ("");
     }
     /// <summary>
     /// Get Registry Path
