@@ -5,6 +5,7 @@ namespace DSServerMap
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     
+    [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("EBCBF112-4D75-11D3-BF99-000086139E6F")]
     [CoClass(typeof(StoreClass))]
