@@ -51,6 +51,10 @@ namespace Tests
             bool cancel = false;
             foreach (DStatusObjEvents sink in cp.Sinks.Values) sink.Cancel(ref cancel);
             Assert.Equal(new[] { "second", "first" }, calls);
+
+            // Dispose unadvises the helpers left; releasing the point after them needs real COM.
+            Record.Exception(() => ((IDisposable)events).Dispose());
+            Assert.Empty(cp.Sinks);
         }
 
         [Fact]

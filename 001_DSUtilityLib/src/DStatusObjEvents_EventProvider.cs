@@ -2,7 +2,8 @@
  * Connects handlers to a COM object's cancel notifications through its connection point. The first
  * add looks up the connection point and creates the sink list. Each add then advises one sink
  * helper that holds one handler and its cookie. When the last helper is removed, the connection
- * point is released and both fields return to null. All adds and removes lock on this instance.
+ * point is released and both fields return to null; Dispose does the same for the helpers still
+ * attached. All adds, removes and Dispose lock on this instance.
  */
 namespace DSUtilityLib
 {
@@ -22,6 +23,18 @@ namespace DSUtilityLib
 
         public void Dispose()
         {
+            // Unadvises the helpers still attached and releases the point, as the last remove does.
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (DStatusObjEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 
