@@ -128,7 +128,17 @@ namespace Tests
                     TreeNode archive = Node(tree.Nodes[0].Nodes, "Archive");
                     archive.Expand();
                     archiveItems = FormDriver.Texts(archive.Nodes);
-                    tree.SelectedNode = Node(archive.Nodes, "Projects");
+                    TreeNode projects = Node(archive.Nodes, "Projects");
+                    projects.Expand();
+                    tree.SelectedNode = Node(projects.Nodes, "Invoices");
+                    FormDriver.Click(d.Dialog, "btnOK");
+                    return true;
+                },
+                d => d.CloseMessageBox("Please choose another folder"),
+                d =>
+                {
+                    TreeView tree = FormDriver.Tree(d.Dialog);
+                    tree.SelectedNode = Node(Node(tree.Nodes[0].Nodes, "Archive").Nodes, "Projects");
                     FormDriver.Click(d.Dialog, "btnOK");
                     return true;
                 });
@@ -139,7 +149,7 @@ namespace Tests
 
             Assert.Equal(new[] { "Archive", "Private", "Team" }, rootItems);
             Assert.Equal(new[] { "Projects" }, archiveItems);
-            Assert.Equal(new[] { "Please choose another folder" }, driver.MessageBoxes);
+            Assert.Equal(new[] { "Please choose another folder", "Please choose another folder" }, driver.MessageBoxes);
             Assert.Equal("Archive/Projects", server.SelectedFolder);
             Assert.Equal("collection-12", server.SelectedFolderHandle);
             Assert.Equal("Collection", server.FolderType);
@@ -160,6 +170,9 @@ namespace Tests
 
             Assert.Equal(new[] { "", "", "" }, new[] { server.SelectedFolder, server.SelectedFolderHandle, server.FolderType });
             Assert.Equal(new[] { "Main Site", MainSite, "alice" }, new[] { server.DS_ServerName, server.DS_ServerURL, server.Account });
+
+            // With no server selected there is nothing to browse, and no folder is chosen.
+            Assert.False(new CTreeViewServer().ShowTree());
         }
 
         [Fact]
@@ -195,17 +208,22 @@ namespace Tests
             var form = new FormTreeView
             {
                 DatabaseName = "Main Site",
-                XML_In = "<Server><Folder displayname=\"Archive\" foldertype=\"Collection\" canupload=\"true\">"
+                XML_In = "<Server><Folder displayname=\"Archive\" handle=\"Collection-10\" foldertype=\"Collection\" canupload=\"true\">"
                     + "<Folder displayname=\"Team\" foldertype=\"Workspace\" canupload=\"false\" />"
-                    + "<Folder displayname=\"plan.pdf\" foldertype=\"File\" canupload=\"false\" /></Folder></Server>",
+                    + "<Folder displayname=\"plan.pdf\" foldertype=\"File\" canupload=\"false\" /></Folder><Note /></Server>",
             };
             form.Show();
             TreeView tree = FormDriver.Tree(form);
             Assert.Equal(new[] { "Root: Main Site" }, FormDriver.Texts(tree.Nodes));
+            Assert.Equal(new[] { "", "Archive" }, FormDriver.Texts(tree.Nodes[0].Nodes));
             TreeNode archive = Node(tree.Nodes[0].Nodes, "Archive");
             Assert.Equal(new[] { "Team" }, FormDriver.Texts(archive.Nodes));
             Assert.Equal(new[] { 1, 5 }, new[] { archive.ImageIndex, archive.Nodes[0].ImageIndex });
-            FormDriver.Field<Button>(form, "btnCancel").PerformClick();
+
+            // OK takes the chosen folder's rights, handle and type from its element.
+            tree.SelectedNode = archive;
+            FormDriver.Field<Button>(form, "btnOK").PerformClick();
+            Assert.Equal(new[] { "Archive", "Collection-10", "Collection" }, new[] { form.Folder, form.FolderHandle, form.FolderType });
             form.Close();
             Assert.True(form.IsDisposed);
         }

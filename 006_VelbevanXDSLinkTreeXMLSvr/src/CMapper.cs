@@ -150,16 +150,21 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 					newServer.Name = collObj.Title;
 
 					theStore.Protect();
-
-					int ret = theStore.Add(newServer);
-
-					if (ret == 0)
+					try
 					{
-						bAddSuccess = true;
-						theStore.Save();
-						newServer.BroadcastEvent(4);
+						int ret = theStore.Add(newServer);
+
+						if (ret == 0)
+						{
+							bAddSuccess = true;
+							theStore.Save();
+							newServer.BroadcastEvent(4);
+						}
 					}
-					theStore.Unprotect();
+					finally
+					{
+						theStore.Unprotect();
+					}
 
 				}
 				catch {}
@@ -202,7 +207,16 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			if (temp == null)
 				return bUploadAble;
 
-			return true;
+			// Only an entry granting more than reading, to the user or one of their groups, allows it.
+			temp.reset();
+			while (temp.NextPos != 0 && bUploadAble == false)
+			{
+				ItemObj aAcl = (ItemObj)temp.nextItem;
+				if (aAcl.AccessControlGrants > 1 && (aAcl.HandleNum == baseServer.UserHandle || _Membership.Contains(aAcl.Handle)))
+					bUploadAble = true;
+			}
+
+			return bUploadAble;
 		}
 
 		public bool ChooseDSBaseServer(IntPtr hWdnParent)

@@ -289,6 +289,10 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
 		public bool ShowTree()
 		{
+			// With no server object selected there is nothing to browse.
+			if (theServer == null)
+				return false;
+
 			FormTreeView theTreeView = new FormTreeView();
 
 			theTreeView.DatabaseName = m_strDS_Server;
@@ -539,6 +543,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			
 			// Once we have the server object refreshed, then refresh the tree
 			theDOM = new XmlDocument();
+			m_strXML = "";
 
 			XmlElement nRoot = theDOM.CreateElement("Server");
 			nRoot.SetAttribute("displayname", theServer.Name);
@@ -610,7 +615,9 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 				}
 			}
 			catch
-			{}
+			{
+				return false;
+			}
 			return true;
 		}
 

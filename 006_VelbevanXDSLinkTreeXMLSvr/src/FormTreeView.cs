@@ -325,11 +325,13 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
                 // Only the exact string "true" counts as uploadable; rights and type pick images 1
                 // or 3 when allowed, 4 or 5 when not.
-                bool bUploadOK = (xNode.Attributes["canupload"].Value == "true");
+                bool bUploadOK = (xNode.Attributes["canupload"]?.Value == "true");
                 tNode          = inTreeNode.Nodes[inTreeNode.Nodes.Count - 1];
+                // OK reads the node's rights, handle and type from its element.
+                tNode.Tag      = xNode;
                 if (bUploadOK)
 				{
-					if (xNode.Attributes["foldertype"].Value == "Collection")
+					if (xNode.Attributes["foldertype"]?.Value == "Collection")
 					{
                         tNode.ImageIndex = 1;
                         tNode.SelectedImageIndex = 1;
@@ -342,7 +344,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 				}
 				else
 				{
-                    if (xNode.Attributes["foldertype"].Value == "Collection")
+                    if (xNode.Attributes["foldertype"]?.Value == "Collection")
 					{
                         tNode.ImageIndex = 4;
                         tNode.SelectedImageIndex = 4;
@@ -364,8 +366,10 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		void btnOK_Click(object sender, EventArgs e)
 		{
             // OK has DialogResult OK, so the click also starts a close; returning here leaves
-            // ValidationOK false and FormClosing cancels that close.
-            if (!svrAccess.UserCanUploadTo(selectedNode.Name))
+            // ValidationOK false and FormClosing cancels that close. A tree filled from XML_In has
+            // no server to ask, so the chosen node's element answers instead.
+            XmlElement xItem = selectedNode.Tag as XmlElement;
+            if (svrAccess == null ? (xItem == null || xItem.GetAttribute("canupload") != "true") : !svrAccess.UserCanUploadTo(selectedNode.Name))
             {
                 MessageBox.Show("You do not have sufficient rights to upload documents to " + selectedNode.Text + " (" + selectedNode.Name + ")", "Please choose another folder", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -388,10 +392,10 @@ namespace Velbevan.XDSLink.TreeXMLSvr
             }
 
             Folder = sbFullPath.ToString();
-            FolderHandle = selectedNode.Name;
+            FolderHandle = svrAccess == null ? xItem.GetAttribute("handle") : selectedNode.Name;
             // Looked up by the key: selecting the node loaded its children as the current level, so
             // its display text is no longer found there.
-            FolderType = svrAccess.GetItemBaseType(selectedNode.Name);
+            FolderType = svrAccess == null ? xItem.GetAttribute("foldertype") : svrAccess.GetItemBaseType(selectedNode.Name);
             // Closes now that validation passed: Mono tries the close the button starts before
             // this handler runs, so FormClosing has cancelled it already.
             DialogResult = DialogResult.OK;
