@@ -104,6 +104,13 @@ namespace Tests
                 + "<Folder displayname=\"Team\" handle=\"Workspace-5\" foldertype=\"Workspace\" canupload=\"true\" aclvalue=\"2\" userhandle=\"2\" owner=\"4\" />"
                 + "<Folder displayname=\"Private\" handle=\"Collection-20\" foldertype=\"Collection\" canupload=\"false\" aclvalue=\"0\" userhandle=\"2\" owner=\"4\" />"
                 + "</Server>", server.XML_String);
+
+            // On a mapped collection, which needs no log-on, rights through a group count as well.
+            server = new CTreeViewServer();
+            server.DS_ServerName = "Archive";
+            Assert.True(server.DS_Login());
+            server.RefreshServerContent();
+            Assert.Contains("<Folder displayname=\"Projects\" handle=\"Collection-12\" foldertype=\"Collection\" canupload=\"true\"", server.XML_String);
         }
 
         [Fact]

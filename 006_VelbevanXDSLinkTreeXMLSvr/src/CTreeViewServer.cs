@@ -360,6 +360,8 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			if (theServer.FolderType == DSCOLLTYPE || 
 				theServer.FolderType == DSWORKSPACETYPE)
 			{
+				// The upload rights that RefreshServerContent gives count the user's groups too.
+				SetUserMembership(theServer.UserHandle);
 				return true;
 			}
 
