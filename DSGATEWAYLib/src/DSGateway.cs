@@ -19,43 +19,43 @@ namespace DSGATEWAYLib
 
 		public int m_dwCookie;
 
-		public void Connect(int a)
+		public void Connect(int Data)
 		{
 			if (this.m_ConnectDelegate != null)
 			{
-				this.m_ConnectDelegate(a);
+				this.m_ConnectDelegate(Data);
 			}
 		}
 
-		public void ConnectComplete(ref bool a)
+		public void ConnectComplete(ref bool Cancel)
 		{
 			if (this.m_ConnectCompleteDelegate != null)
 			{
-				this.m_ConnectCompleteDelegate(ref a);
+				this.m_ConnectCompleteDelegate(ref Cancel);
 			}
 		}
 
-		public void Send(int a, int b, ref bool c)
+		public void Send(int dataSize, int BytesSent, ref bool Cancel)
 		{
 			if (this.m_SendDelegate != null)
 			{
-				this.m_SendDelegate(a, b, ref c);
+				this.m_SendDelegate(dataSize, BytesSent, ref Cancel);
 			}
 		}
 
-		public void Receive(int a, int b, ref bool c)
+		public void Receive(int dataSize, int BytesReceived, ref bool Cancel)
 		{
 			if (this.m_ReceiveDelegate != null)
 			{
-				this.m_ReceiveDelegate(a, b, ref c);
+				this.m_ReceiveDelegate(dataSize, BytesReceived, ref Cancel);
 			}
 		}
 
-		public void Close(int a, int b)
+		public void Close(int Status, int error)
 		{
 			if (this.m_CloseDelegate != null)
 			{
-				this.m_CloseDelegate(a, b);
+				this.m_CloseDelegate(Status, error);
 			}
 		}
 

@@ -37,51 +37,51 @@ namespace DSITEMENUMLib
             }
         }
 
-        public void Connect(int a)
+        public void Connect(int Data)
         {
             if (this.m_ConnectDelegate != null)
             {
-                this.m_ConnectDelegate(a);
+                this.m_ConnectDelegate(Data);
             }
         }
 
-        public void ConnectComplete(ref bool a)
+        public void ConnectComplete(ref bool Cancel)
         {
             if (this.m_ConnectCompleteDelegate != null)
             {
-                this.m_ConnectCompleteDelegate(ref a);
+                this.m_ConnectCompleteDelegate(ref Cancel);
             }
         }
 
-        public void Send(int a, int b, ref bool c)
+        public void Send(int Status, int Error, ref bool Cancel)
         {
             if (this.m_SendDelegate != null)
             {
-                this.m_SendDelegate(a, b, ref c);
+                this.m_SendDelegate(Status, Error, ref Cancel);
             }
         }
 
-        public void Receive(int a, int b, ref bool c)
+        public void Receive(int Status, int Error, ref bool Cancel)
         {
             if (this.m_ReceiveDelegate != null)
             {
-                this.m_ReceiveDelegate(a, b, ref c);
+                this.m_ReceiveDelegate(Status, Error, ref Cancel);
             }
         }
 
-        public void Close(int a, int b)
+        public void Close(int Status, int Error)
         {
             if (this.m_CloseDelegate != null)
             {
-                this.m_CloseDelegate(a, b);
+                this.m_CloseDelegate(Status, Error);
             }
         }
 
-        public void Terminate(int a)
+        public void Terminate(int Status)
         {
             if (this.m_TerminateDelegate != null)
             {
-                this.m_TerminateDelegate(a);
+                this.m_TerminateDelegate(Status);
             }
         }
     }

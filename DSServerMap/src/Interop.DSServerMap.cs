@@ -38,20 +38,20 @@ namespace DSServerMap
             }
         }
 
-        public void Send(int a, int b)
+        public void Send(int cbData, int cbSent)
         {
             if (m_SendDelegate != null)
             {
-                m_SendDelegate(a, b);
+                m_SendDelegate(cbData, cbSent);
                 return;
             }
         }
 
-        public void Receive(int a, int b)
+        public void Receive(int cbData, int cbReceived)
         {
             if (m_ReceiveDelegate != null)
             {
-                m_ReceiveDelegate(a, b);
+                m_ReceiveDelegate(cbData, cbReceived);
                 return;
             }
         }
