@@ -39,8 +39,6 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			m_strXML = "";
 			m_strDS_Account = "";
 			m_strDS_Password = "";
-			m_strXML = "";
-			m_strFolderName = "";
 			m_strFolderType = "";
 			m_strFolderHandle = "";
 			theStore.Load();
@@ -380,13 +378,13 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			//THIS IS THE SEQUENCE THAT WORKS
 			if (m_bUseWIA)
 			{
-				theServer.UseWindowsAuth = 1 ;
+				theServer.UseWindowsAuth = DS_TRUE ;
 				theServer.UserName = m_strDS_Account;
 				theServer.Password = "";
 			}
 			else
 			{
-				theServer.UseWindowsAuth = 0;
+				theServer.UseWindowsAuth = DS_FALSE;
 				theServer.UserName = m_strDS_Account;
 				theServer.Password = m_strDS_Password;
 			}
@@ -404,7 +402,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
 			//This logic removes reliance on the DocuShare Exception return values
 			bool bLogon ;
-			bLogon = (theServer.IsLoggedOn == 0 ? false : true) ;
+			bLogon = (theServer.IsLoggedOn == DS_FALSE ? false : true) ;
 
 			//Only check this if we're mixing ShareAuth and NTAuth
 			if (!m_bUseWIA)
@@ -558,7 +556,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			if (tmpColl != null)
 			{
 				int retVal = tmpColl.DSLoadChildren();
-				if (retVal == 0)
+				if (retVal == DSAXES_SUCCESS)
 				{
 					if (GetTheXML(ref nRoot, tmpColl))
 						m_strXML = nRoot.OuterXml;
@@ -570,7 +568,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			Trace.WriteLineIf(m_strXML.Length == 0, "No XML was created");
 		}
 
-		public bool AddCollectionMapping(IntPtr hWdnParent)
+		public bool AddCollectionMapping(IntPtr hWndParent)
 		{
 			try
 			{
@@ -582,11 +580,11 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 				{
 					int iType = 257;
 
-					if (sc.DoSelectDialog((int)hWdnParent, 
+					if (sc.DoSelectDialog((int)hWndParent, 
 						"Map a Collection", 
 						"Please choose the Server on which you want to map a Collection", 
 						"",
-						MAPMGR_SRVSEL_STANDARD, iType) == 0)
+						MAPMGR_SRVSEL_STANDARD, iType) == DSAXES_SUCCESS)
 					{
 						// Find the server object which was selected by the user.
 						sc.Reset();
@@ -608,7 +606,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 					{
 						// The load children bit flag needs to be set 
 						int retVal = tmpColl.DSLoadChildren();
-						if (retVal == 0)
+						if (retVal == DSAXES_SUCCESS)
 						{
 							// Get all the children collections
 							IEnumObj ieo = (IEnumObj)tmpColl.EnumObjects(DS_EOBJ_COLLECTIONS);
@@ -630,7 +628,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			{
 				CMapper theMapper = new CMapper(theServer);
 				theMapper.StartingHandle = DS_Handle;
-				theReturn = theMapper.MapCollectionHandle((System.IntPtr)0);
+				theReturn = theMapper.MapCollectionHandle(IntPtr.Zero);
 
 				//This will update the selected server as necessary
 				if (theServer.IsSelected == DS_FALSE)
@@ -653,7 +651,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		}
 
 
-		#region
+		#region Server mapping
 
 
 		private ServerClass newServer;
@@ -750,13 +748,13 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
 		private bool GetTheXML(ref XmlElement nRoot, IItemObj coll)
 		{
-			IEnumObj enumIk = (IEnumObj) coll.EnumObjects(DS_EOBJ_COLLECTIONS);
-			if (enumIk != null && enumIk.Length > 0)
+			IEnumObj children = (IEnumObj) coll.EnumObjects(DS_EOBJ_COLLECTIONS);
+			if (children != null && children.Length > 0)
 			{
-				enumIk.reset();
-				while(enumIk.NextPos != 0)
+				children.reset();
+				while(children.NextPos != 0)
 				{
-					IItemObj aColl = enumIk.nextItem;
+					IItemObj aColl = children.nextItem;
 					if (aColl.BaseType == DS_COLLECTION_TYPESTRING || aColl.BaseType == DS_WORKSPACE_TYPESTRING)
 					{
 						bool isWriteable = CanWriteTo((ItemObj)aColl, theServer.UserHandle);
@@ -796,7 +794,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
 			// Clear all the protection bits
 			theStore.Options = theStore.Options | CLEAR_PROTECTION;
-			if ((theStore.Load()) != 0) return;
+			if ((theStore.Load()) != DSAXES_SUCCESS) return;
 
 			theStore.Reset();
 			Server nextServer = null;
@@ -814,7 +812,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			}
 		}
 
-		#region
+		#region Helpers
 
 		private void RestoreServer(string strServerName)
 		{
@@ -997,15 +995,15 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			bool  retVal = false;
 
 			// Get the ACL prop
-			ItemObj iAcl = new ItemObj();
+			ItemObj iAcl;
 			ItemEnum eAcl = new ItemEnum();
-			ItemObj aAcl = new ItemObj();
+			ItemObj aAcl;
 
 			// Set the target member equal to this collection object.
 			iAcl=theTarget;
 
 			// Tell the library that this property requires loading.
-			object oEnum = (object) eAcl;
+			object oEnum = eAcl;
 			iAcl.set_CustomProp("acl",DS_ENUM_STRING,ref oEnum);
 
 			// Load the properties into the collection.
