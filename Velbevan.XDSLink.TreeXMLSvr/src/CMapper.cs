@@ -196,22 +196,22 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			if (currentItem == null)
 				return bUploadAble;
 
-			ItemEnum temp = new ItemEnum();
-			object value = temp;
+			ItemEnum eAcl = new ItemEnum();
+			object value = eAcl;
 
 			currentItem.set_CustomProp("acl", 13, ref value);
 			if (currentItem.DSLoadProps() != 0)
 				return bUploadAble;
 				
-			temp = (ItemEnum)currentItem.get_CustomProp("acl",13);
-			if (temp == null)
+			eAcl = (ItemEnum)currentItem.get_CustomProp("acl",13);
+			if (eAcl == null)
 				return bUploadAble;
 
 			// Only an entry granting more than reading, to the user or one of their groups, allows it.
-			temp.reset();
-			while (temp.NextPos != 0 && bUploadAble == false)
+			eAcl.reset();
+			while (eAcl.NextPos != 0 && bUploadAble == false)
 			{
-				ItemObj aAcl = (ItemObj)temp.nextItem;
+				ItemObj aAcl = (ItemObj)eAcl.nextItem;
 				if (aAcl.AccessControlGrants > 1 && (aAcl.HandleNum == baseServer.UserHandle || _Membership.Contains(aAcl.Handle)))
 					bUploadAble = true;
 			}
@@ -219,7 +219,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			return bUploadAble;
 		}
 
-		public bool ChooseDSBaseServer(IntPtr hWdnParent)
+		public bool ChooseDSBaseServer(IntPtr hWndParent)
 		{
 			bool bProceed = false;
 			try
@@ -231,7 +231,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 				{
 					int nFlags = 257;
 
-					if (theStore.DoSelectDialog( (int)hWdnParent, "Map a Collection", 
+					if (theStore.DoSelectDialog( (int)hWndParent, "Map a Collection", 
 													"Please choose the Server on which "+
 													"you want to map a Collection",
 													string.Empty, 0, nFlags) == 0)
@@ -275,17 +275,17 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 
 		private IItemObj GetCollectionObject()
 		{
-			IItemObj collectServer = null;
+			IItemObj collObj = null;
 			if (string.IsNullOrEmpty(_StartingHandle))
 			{
-				collectServer = (IItemObj)baseServer.CreateObject("Collection");
+				collObj = (IItemObj)baseServer.CreateObject("Collection");
 			}
 			else
 			{
-				collectServer = (IItemObj)baseServer.CreateObject(_StartingHandle);
+				collObj = (IItemObj)baseServer.CreateObject(_StartingHandle);
 			}
 		
-			return collectServer;
+			return collObj;
 		}
         
 		public string GetItemBaseType(string itemName)

@@ -22,7 +22,7 @@ using System.Xml.Xsl;
 namespace Velbevan.XDSLink.TreeXMLSvr
 {
     /// <summary>
-    /// Description of Form_TreeViewFolders.
+    /// The dialog in which the user chooses the folder to upload to.
     /// </summary>
     public partial class FormTreeView : Form
     {
@@ -108,7 +108,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		{
 			if (e.Action == TreeViewAction.Expand)
 			{
-				TreeNode tn = (TreeNode)e.Node;
+				TreeNode tn = e.Node;
 				
 				// Only a node whose single child is a placeholder has unloaded children; selecting
 				// it triggers AfterSelect, which does the loading.
@@ -164,8 +164,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 			// Our target Database goes into the node label itself
 			this.tvFolders.Nodes.Clear();
 			this.tvFolders.Nodes.Add(new TreeNode("Root: " + DatabaseName));
-            TreeNode tnRoot = new TreeNode();
-            tnRoot = this.tvFolders.Nodes[0];
+            TreeNode tnRoot = this.tvFolders.Nodes[0];
             tnRoot.ImageIndex = 0;
             // An empty document element leaves only the root node and selects nothing.
             if (dom.DocumentElement.HasChildNodes)
@@ -181,9 +180,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
         {
             this.tvFolders.Nodes.Clear();
             this.tvFolders.Nodes.Add(new TreeNode("Root: " + DatabaseName));
-            TreeNode tnRoot = new TreeNode();
-
-            tnRoot = this.tvFolders.Nodes[0];
+            TreeNode tnRoot = this.tvFolders.Nodes[0];
             tnRoot.ImageIndex = 0;
 
             string[] sItemList = svrAccess.GetCurrentLevelItems();
@@ -230,13 +227,13 @@ namespace Velbevan.XDSLink.TreeXMLSvr
         {
             // Image depends on the base type the server reports for the node's text: "Collection"
             // gets 1, shown as 2 when selected; anything else gets 3 in both states.
-            String sItemPath = svrAccess.GetItemBaseType(tn.Text);
+            String sItemType = svrAccess.GetItemBaseType(tn.Text);
             // check if item has upload permission
             Boolean bUploadOK = true;
 
             if (bUploadOK)
             {
-                if (sItemPath.CompareTo("Collection") == 0)
+                if (sItemType.CompareTo("Collection") == 0)
                 {
                     tn.ImageIndex = 1;
                     tn.SelectedImageIndex = 2;
@@ -249,7 +246,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
             }
             else
             {
-                if (sItemPath.CompareTo("Collection") == 0)
+                if (sItemType.CompareTo("Collection") == 0)
                 {
                     tn.ImageIndex = 4;
                     tn.SelectedImageIndex = 4;

@@ -24,7 +24,7 @@ namespace Velbevan.XDSLink.TreeXMLSvr
 		string[] GetMappedServers();
 		object GetServerObject(string strServerName);
 		void RefreshServerContent();
-		bool AddCollectionMapping(IntPtr hWdnParent);
+		bool AddCollectionMapping(IntPtr hWndParent);
 		bool MapCollectionHandle(string DS_Handle);
 		bool AddServerMapping(string strServerURL);
 		bool AddServerName(string strServerURL);
