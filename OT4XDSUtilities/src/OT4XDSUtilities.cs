@@ -146,7 +146,7 @@ namespace OT4XDSUtilities
       n2 = temp;
     }
 
-    private int hex2ascii(int v)
+    private int hexDigitValue(int v)
     {
       if ((v >= 48) && (v <= 57))
         return v - 48;
@@ -254,8 +254,8 @@ namespace OT4XDSUtilities
 
         tmp = (byte)((mykey.state[x] + mykey.state[y]) % 256);
 
-        chr1 = hex2ascii(inBuff[counter << 1]);
-        chr2 = hex2ascii(inBuff[(counter << 1) + 1]);
+        chr1 = hexDigitValue(inBuff[counter << 1]);
+        chr2 = hexDigitValue(inBuff[(counter << 1) + 1]);
 
         buffer[counter] = (char)((chr1 << 4) | chr2);
 
@@ -938,7 +938,7 @@ namespace OT4XDSUtilities
       }
 
       // check that the folder path exists
-      if (!System.IO.Directory.Exists(@adFolderPath))
+      if (!System.IO.Directory.Exists(adFolderPath))
       {
         SetLastErrorString("Cannot obtain users application data folder path.");
         return 0;
@@ -950,7 +950,7 @@ namespace OT4XDSUtilities
       // add to the matches
       try
       {
-        logDirs = System.IO.Directory.GetDirectories(@adFolderPath);;
+        logDirs = System.IO.Directory.GetDirectories(adFolderPath);
         StringCollection matches = new StringCollection();
         foreach (string s in logDirs)
         {
@@ -1340,65 +1340,65 @@ namespace OT4XDSUtilities
     
     public string GetHeaderAppID(string header)
     {
-      string[] aliases = header.Split(
+      string[] fields = header.Split(
         new string[] { "," }, 5,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length >= 5)
+      if (fields.Length >= 5)
       {
-        return (aliases[0]);
+        return (fields[0]);
       }
       SetLastErrorString("Error parsing log file header");
       return null;
     }
     public string GetHeaderAppName(string header)
     {
-      string[] aliases = header.Split(
+      string[] fields = header.Split(
         new string[] { "," }, 5,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length >= 5)
+      if (fields.Length >= 5)
       {
-        return (aliases[1]);
+        return (fields[1]);
       }
       SetLastErrorString("Error parsing log file header");
       return null;
     }
     public string GetHeaderAppInvoke(string header)
     {
-      string[] aliases = header.Split(
+      string[] fields = header.Split(
         new string[] { "," }, 5,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length >= 5)
+      if (fields.Length >= 5)
       {
-        return (aliases[2]);
+        return (fields[2]);
       }
       SetLastErrorString("Error parsing log file header");
       return null;
     }
     public string GetHeaderAppTimestamp(string header)
     {
-      string[] aliases = header.Split(
+      string[] fields = header.Split(
         new string[] { "," }, 5,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length >= 5)
+      if (fields.Length >= 5)
       {
-        return (aliases[3]);
+        return (fields[3]);
       }
       SetLastErrorString("Error parsing log file header");
       return null;
     }
     public string GetHeaderAppPath(string header)
     {
-      string[] aliases = header.Split(
+      string[] fields = header.Split(
         new string[] { "," }, 5,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length >= 5)
+      if (fields.Length >= 5)
       {
-        return (aliases[4]);
+        return (fields[4]);
       }
       SetLastErrorString("Error parsing log file header");
       return null;
@@ -1409,13 +1409,13 @@ namespace OT4XDSUtilities
     /// </summary>
     public string GetLogDate(string logName)
     {
-      string[] aliases = logName.Split(
+      string[] fields = logName.Split(
         new string[] { " " }, 2,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length == 2)
+      if (fields.Length == 2)
       {
-        return (aliases[0].Replace("_", "/"));
+        return (fields[0].Replace("_", "/"));
       }
       SetLastErrorString("Error parsing log file name.");
       return null;
@@ -1426,13 +1426,13 @@ namespace OT4XDSUtilities
     /// </summary>
     public string GetLogTime(string logName)
     {
-      string[] aliases = logName.Split(
+      string[] fields = logName.Split(
         new string[] { " " }, 2,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length == 2)
+      if (fields.Length == 2)
       {
-        return (aliases[1].Replace("_", ":"));
+        return (fields[1].Replace("_", ":"));
       }
       SetLastErrorString("Error parsing log file name.");
       return null;
@@ -1464,13 +1464,13 @@ namespace OT4XDSUtilities
     /// </summary>
     public int GetSummaryPages(string summary)
     {
-      string[] aliases = summary.Split(
+      string[] fields = summary.Split(
         new string[] { "," }, 4,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length == 4)
+      if (fields.Length == 4)
       {
-        return (int.Parse(aliases[1]));
+        return (int.Parse(fields[1]));
       }
       SetLastErrorString("Error parsing log file summary.");
       return 0;
@@ -1481,13 +1481,13 @@ namespace OT4XDSUtilities
     /// </summary>
     public int GetSummaryElapsedSeconds(string summary)
     {
-      string[] aliases = summary.Split(
+      string[] fields = summary.Split(
         new string[] { "," }, 4,
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length == 4)
+      if (fields.Length == 4)
       {
-        return ((int)double.Parse(aliases[2]));
+        return ((int)double.Parse(fields[2]));
       }
       SetLastErrorString("Error parsing log file summary.");
       return 0;
@@ -1495,13 +1495,13 @@ namespace OT4XDSUtilities
 
     public string GetSummaryComment(string summary)
     {
-      string[] aliases = summary.Split(
+      string[] fields = summary.Split(
         new string[] { "," }, 4, 
         StringSplitOptions.RemoveEmptyEntries
       );
-      if (aliases.Length == 4)
+      if (fields.Length == 4)
       {
-        return (aliases[3]);
+        return (fields[3]);
       }
       SetLastErrorString("Error parsing log file summary. No Comment was supplied.");
       return "Unknown: Missing Summary Comment";
